@@ -1,0 +1,35 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class SlideInput : MonoBehaviour
+{
+    public InputField iField;
+    public Slider slider;
+    public Image display;
+    public SkinGenerator generator;
+
+    public void InputUpdated(string s)
+    {
+        // float.Parse throws on text that is not a number, including an empty field.
+        UpdateAll(float.Parse(s));
+    }
+
+    public void SliderUpdated(float f)
+    {
+        UpdateAll(f);
+    }
+
+    // Update all of the UI elements to match with the parameter - code is run inside of the functions above    
+    public void UpdateAll(float f)
+    {
+        slider.value = f;
+        iField.text = f.ToString("0.00");
+        // The same value serves as the height multiplier and as the preview fill, so 0.5 shows a
+        // half-filled bar.
+        display.fillAmount = f;
+        generator.SetHeight(f);
+    }
+
+    
+
+}

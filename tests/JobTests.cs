@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>
+/// One test a job, with the objects joined as the scene joins them.
+/// </summary>
+public class JobTests : IDisposable
+{
+    private readonly SkinGenerator generator = new SkinGenerator { example = new Image() };
+    private readonly SlideInput input;
+    private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + "/";
+
+    public JobTests()
+    {
+        input = new SlideInput
+        {
+            iField = new InputField(),
+            slider = new Slider(),
+            display = new Image(),
+            generator = generator
+        };
+        generator.Folder = folder;
+        generator.SkinName = "Foo";
+    }
+
+    public void Dispose()
+    {
+        if (Directory.Exists(folder))
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    private string Settings()
+    {
+        return File.ReadAllText(folder + "DC_Foo/Settings.inc");
+    }
+
+    [Fact]
+    public void GenerateWritesTheSkinFolderAndReplacesItsSettings()
+    {
+        generator.SetWidthChoice(2);
+        generator.SetHeight(0.75f);
+        generator.Generate();
+
+        foreach (string name in new[] { "DC_Foo.ini", "Editor.ini", "Settings.inc" })
+        {
+            Assert.True(File.Exists(folder + "DC_Foo/" + name), name);
+        }
+        Assert.Contains("SkinWidth = (#scale# * #rightSize#)", Settings());
+        Assert.Contains("SkinHeight = (#areaH# *  0.75)", Settings());
+
+        generator.SetHeight(0.25f);
+        generator.Generate();
+        Assert.Contains("SkinHeight = (#areaH# *  0.25)", Settings());
+        Assert.DoesNotContain("0.75", Settings());
+    }
+
+    [Fact]
+    public void WidthPresetMovesThePreview()
+    {
+        generator.SetWidthChoice(0);
+        Assert.Equal(-138f, generator.example.rectTransform.anchoredPosition.x);
+        generator.SetWidthChoice(2);
+        Assert.Equal(138f, generator.example.rectTransform.anchoredPosition.x);
+    }
+
+    [Fact]
+    public void TypedOrSlidHeightKeepsTheControlsAndGeneratorInStep()
+    {
+        input.InputUpdated("0.3");
+        Assert.Equal(0.3f, input.slider.value);
+        Assert.Equal("0.30", input.iField.text);
+        Assert.Equal(0.3f, input.display.fillAmount);
+        generator.Generate();
+        Assert.Contains("SkinHeight = (#areaH# *  0.3)", Settings());
+
+        input.SliderUpdated(0.6f);
+        Assert.Equal("0.60", input.iField.text);
+    }
+
+    [Fact]
+    public void EmptyHeightFieldThrowsAndChangesNothing()
+    {
+        input.SliderUpdated(0.4f);
+        Assert.Throws<FormatException>(() => input.InputUpdated(""));
+        Assert.Equal("0.40", input.iField.text);
+        generator.Generate();
+        Assert.Contains("SkinHeight = (#areaH# *  0.4)", Settings());
+    }
+
+    [Fact]
+    public void CloseAsksToQuit()
+    {
+        generator.Close();
+        Assert.True(Application.QuitRequested);
+    }
+}

@@ -50,13 +50,15 @@ public class JobTests : IDisposable
         {
             Assert.True(File.Exists(folder + "DC_Foo/" + name), name);
         }
-        Assert.Contains("SkinWidth = (#scale# * #rightSize#)", Settings());
-        Assert.Contains("SkinHeight = (#areaH# *  0.75)", Settings());
+        string settings = Settings();
+        Assert.Contains("SkinWidth = (#scale# * #rightSize#)", settings);
+        Assert.Contains("SkinHeight = (#areaH# *  0.75)", settings);
 
         generator.SetHeight(0.25f);
         generator.Generate();
-        Assert.Contains("SkinHeight = (#areaH# *  0.25)", Settings());
-        Assert.DoesNotContain("0.75", Settings());
+        settings = Settings();
+        Assert.Contains("SkinHeight = (#areaH# *  0.25)", settings);
+        Assert.DoesNotContain("0.75", settings);
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.IO;
+using System.Globalization;
 
 /// <summary>
 /// Writes a skin folder holding a skin file, an editor file and a settings file, built from the
@@ -167,7 +168,7 @@ public class SkinGenerator : MonoBehaviour
             "[Variables]",
             "@Include1 = #@#style.inc",
             "SkinWidth = (#scale# * " + widths[widthChoice] + ")",
-            "SkinHeight = (#areaH# *  " + height.ToString() + ")",
+            "SkinHeight = (#areaH# *  " + height.ToString(CultureInfo.InvariantCulture) + ")",
             "InputSize = (15 * #scale#)",
             "Settings = #CURRENTPATH#Settings.inc"
         };

@@ -10,8 +10,11 @@ public class SlideInput : MonoBehaviour
 
     public void InputUpdated(string s)
     {
-        // float.Parse throws on text that is not a number, including an empty field.
-        UpdateAll(float.Parse(s));
+        // Text that is not a number, such as an empty or half-typed field, changes nothing.
+        if (float.TryParse(s, out float f))
+        {
+            UpdateAll(f);
+        }
     }
 
     public void SliderUpdated(float f)

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -42,6 +43,8 @@ public class JobTests : IDisposable
     [Fact]
     public void GenerateWritesTheSkinFolderAndReplacesItsSettings()
     {
+        // The desktop app reads a point as the decimal separator, whatever the machine's locale.
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         generator.SetWidthChoice(2);
         generator.SetHeight(0.75f);
         generator.Generate();
@@ -85,10 +88,10 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void EmptyHeightFieldThrowsAndChangesNothing()
+    public void EmptyHeightFieldChangesNothing()
     {
         input.SliderUpdated(0.4f);
-        Assert.Throws<FormatException>(() => input.InputUpdated(""));
+        input.InputUpdated("");
         Assert.Equal("0.40", input.iField.text);
         generator.Generate();
         Assert.Contains("SkinHeight = (#areaH# *  0.4)", Settings());
